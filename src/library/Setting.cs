@@ -13,10 +13,10 @@ using System.Xml.Linq;
 namespace atmsCE.library {
     public class Setting {
         /// <summary>
-        /// Takes the directory of the assembly's CodeBase and removes its file:\ prefix to give the
-        /// folder used for both the settings file and the data file.
+        /// Takes the directory of the assembly's CodeBase and removes its file:\ (Windows) or file:
+        /// (Mono) prefix to give the folder used for both the settings file and the data file.
         /// </summary>
-        public static string ApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).ToString().Replace(@"file:\","");
+        public static string ApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).ToString().Replace(@"file:\","").Replace("file:","");
         public static string SettingFile = ApplicationPath + @"\application.config";
 
         public static string uriLogin {
