@@ -158,6 +158,10 @@ namespace atmsCE.library {
             } catch (WebException webEx) {
                 // tangkap status HTTP error
                 HttpWebResponse APIResponse = (HttpWebResponse)webEx.Response;
+                if (APIResponse != null) {
+                    // close response stream
+                    APIResponse.Close();
+                }
                 MessageBox.Show(webEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             } catch (Exception exp) {
                 MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -200,6 +204,10 @@ namespace atmsCE.library {
             } catch (WebException webEx) {
                 // tangkap status HTTP error
                 HttpWebResponse APIResponse = (HttpWebResponse)webEx.Response;
+                if (APIResponse != null) {
+                    // close response stream
+                    APIResponse.Close();
+                }
                 MessageBox.Show(webEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             } catch (Exception exp) {
                 MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -217,12 +225,12 @@ namespace atmsCE.library {
         public static bool downloadData(int company_no, int assignment_no) {
             bool isSuccess = false;
             
-            Cursor.Current = Cursors.WaitCursor;
             // The file is opened outside the try, so an error while opening it reaches the caller
             // instead of a message box. FileMode.Create truncates any existing data file before
             // the request, so after a failed download the file holds only what was written before
             // the failure.
             using (FileStream fs = new FileStream(Setting.fileDatabase, FileMode.Create)) {
+                Cursor.Current = Cursors.WaitCursor;
                 try {
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Setting.uriDownload);
                     request.Method = "POST";
@@ -257,6 +265,10 @@ namespace atmsCE.library {
                 } catch (WebException webEx) {
                     // tangkap status HTTP error
                     HttpWebResponse APIResponse = (HttpWebResponse)webEx.Response;
+                    if (APIResponse != null) {
+                        // close response stream
+                        APIResponse.Close();
+                    }
                     MessageBox.Show(webEx.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 } catch (Exception exp) {
                     MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
