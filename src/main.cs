@@ -17,8 +17,8 @@ namespace atmsCE {
                 // Answering No skips configuration; the main form still opens, and with no
                 // settings file every host lookup returns an empty string.
                 if (MessageBox.Show("Configure Settings", "New Installation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                    using (form.Setting frmMain = new form.Setting()) {
-                        frmMain.ShowDialog();
+                    using (form.Setting frmSetting = new form.Setting()) {
+                        frmSetting.ShowDialog();
                     }
                 }
             }
