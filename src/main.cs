@@ -12,7 +12,6 @@ namespace atmsCE {
         /// </summary>
         [MTAThread]
         static void Main() {
-            bool setting = true;
             if (library.Setting.NewInstallation()) {
                 // Answering No skips configuration; the main form still opens, and with no
                 // settings file every host lookup returns an empty string.
@@ -22,13 +21,8 @@ namespace atmsCE {
                     }
                 }
             }
-            // setting is set to false before the check, so the main form opens whether or not the
-            // settings form was shown.
-            setting = false;
-            if (!setting) {
-                using (form.Main frmMain = new form.Main()) {
-                    frmMain.ShowDialog();
-                }
+            using (form.Main frmMain = new form.Main()) {
+                frmMain.ShowDialog();
             }
         }
     }
