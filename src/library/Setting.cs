@@ -16,7 +16,7 @@ namespace atmsCE.library {
         /// Takes the directory of the assembly's CodeBase and removes its file:\ (Windows) or file:
         /// (Mono) prefix to give the folder used for both the settings file and the data file.
         /// </summary>
-        public static string ApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).ToString().Replace(@"file:\","").Replace("file:","");
+        public static string ApplicationPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\","").Replace("file:","");
         public static string SettingFile = ApplicationPath + @"\application.config";
 
         public static string uriLogin {
