@@ -25,7 +25,7 @@ namespace atmsCE.library {
                 string HostName = Dns.GetHostName(); // Retrive the Name of HOST
                 IPHostEntry IPEntry = Dns.GetHostEntry(HostName);
                 string ipAddress = IPEntry.AddressList[0].ToString();
-                isConnected = ipAddress != IPAddress.Parse("127.0.0.1").ToString();
+                isConnected = ipAddress != IPAddress.Loopback.ToString();
             } catch (System.Exception ex) {
                 isConnected = false;
             }
