@@ -1,5 +1,5 @@
 /*
- * Runs the client's settings and WebAPI jobs against the server stand-in of stubs/, started with
+ * Runs the client's settings and WebAPI calls against the server stand-in of stubs/, started with
  * PHP's built-in server on a free loopback port. Only paths that show no message box are taken.
  */
 using System;
